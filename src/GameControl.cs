@@ -3725,9 +3725,9 @@ namespace IronCore_XBOX360
         {
             //Declare variables for all elements spawned on screen
             Vector2 speed = new Vector2(0f, 2f);
-            // X is 150 to 1129, and Y starts at -30, so the element enters from above the top
-            // edge.
-            Vector2 start = new Vector2(GamePlay.Random.Next(150, 1130), -30);
+            // X is 150 to 1129, and Y starts at -10 like the enemy ships, so the element enters
+            // from above the top edge and its first bounds check keeps it.
+            Vector2 start = new Vector2(GamePlay.Random.Next(150, 1130), -10);
             Point pSize = new Point(25, 25);
             Color color = new Color(255, 255, 255, 255);
 
@@ -3799,9 +3799,9 @@ namespace IronCore_XBOX360
                 {
                     powerUp.Play();
                     GamePlay.AddBluePts(1);
-                    // A blue pickup raises the shield by one only while it is below 99, so pickups
-                    // alone never take it above 99.
-                    if (GamePlay.CurrentShieldPts < 99)
+                    // A blue pickup raises the shield by one only while it is below 100, so pickups
+                    // alone never take it above 100.
+                    if (GamePlay.CurrentShieldPts < 100)
                     {
                         GamePlay.CurrentShieldPts++;
                     }

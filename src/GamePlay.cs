@@ -29,9 +29,9 @@ namespace IronCore_XBOX360
         
         static int currentExp = 0;
         /// <summary>
-        /// The rank starts at 4, not zero.
+        /// The rank starts at 1, as ResetData sets it for every later game.
         /// </summary>
-        static int currentRank = 4;
+        static int currentRank = 1;
 
         static int currentBe = 0;
         static int currentFe = 0;            
