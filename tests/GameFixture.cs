@@ -120,12 +120,18 @@ namespace IronCore_XBOX360.Tests
             Game.ExitRequested = false;
         }
 
-        /// <summary>From a fresh intro to the first frame of play, as a player gets there.</summary>
-        public void ToPlay()
+        /// <summary>From a fresh intro to the main menu, with Start pressed on pad one.</summary>
+        public void ToMainMenu()
         {
             ToIntro();
             Game.Step(3000, 2);
             Press(Keys.Enter);
+        }
+
+        /// <summary>From a fresh intro to the first frame of play, as a player gets there.</summary>
+        public void ToPlay()
+        {
+            ToMainMenu();
             Hold(100, 7, Keys.Space);
             Press(Keys.Space);
             Assert.Equal(GameControl.Screen.InGame, GameControl.currScreen);

@@ -49,9 +49,7 @@ namespace IronCore_XBOX360.Tests
         [Fact]
         public void MainMenu_StartSetsPlayerOne_PlayActsAfterHalfASecond()
         {
-            fixture.ToIntro();
-            game.Step(3000, 2);
-            fixture.Press(Keys.Enter);
+            fixture.ToMainMenu();
             Assert.True(GamePlay.IndexSet);
             Assert.Equal(PlayerIndex.One, LogicalGamer.GetPlayerIndex(LogicalGamerIndex.One));
 
@@ -64,9 +62,7 @@ namespace IronCore_XBOX360.Tests
         [Fact]
         public void MainMenu_QuitExitsTheGame()
         {
-            fixture.ToIntro();
-            game.Step(3000, 2);
-            fixture.Press(Keys.Enter);
+            fixture.ToMainMenu();
             fixture.Press(Keys.Down);
             fixture.Hold(100, 7, Keys.Space);
             game.RunOneFrame();
@@ -78,9 +74,7 @@ namespace IronCore_XBOX360.Tests
         [Fact]
         public void ControlsScreen_AFreshAStartsPlay()
         {
-            fixture.ToIntro();
-            game.Step(3000, 2);
-            fixture.Press(Keys.Enter);
+            fixture.ToMainMenu();
             fixture.Hold(100, 7, Keys.Space);
             Assert.Equal(GameControl.Screen.LoadScreen, GameControl.currScreen);
             // A still held from the menu does not count.
