@@ -106,7 +106,7 @@ namespace IronCore_XBOX360
                         break;
                 }
             }
-            if (position.Y <= 130)
+            if (speed.Y <= 0 && position.Y <= 130)
             {
                 speed.Y += GamePlay.Random.Next(1, 3);
                 switch (GamePlay.Random.Next(2))
