@@ -66,9 +66,8 @@ namespace IronCore_XBOX360
         int E1FireRate = 2;
         EnemyShip[] E1Array;
         /// <summary>
-        /// The free queue can end up holding the same ship more than once, and can hold ships that
-        /// are alive again. Spawn code must check alive after each Dequeue and must not trust the
-        /// queue's count.
+        /// The free queue holds each dead ship once, until a spawn dequeues and revives it. Spawn
+        /// code still checks alive after each Dequeue.
         /// </summary>
         Queue<EnemyShip> freeE1;
         /// <summary>
@@ -1134,9 +1133,9 @@ namespace IronCore_XBOX360
                         foreach (P1Bullet B in Player.laserArray)
                         {
                             // A bullet is marked dead once it hits, so one bullet damages at most
-                            // one ship. Shots landing after death still hit the same ship in this
-                            // loop, because E is not re-checked for alive.
-                            if (B.alive == true && GamePlay.CheckCollision(E, B))
+                            // one ship. Once E is dead, later shots, contact and bombs this frame
+                            // pass it by.
+                            if (E.alive == true && B.alive == true && GamePlay.CheckCollision(E, B))
                             {
                                 E.Health = E.Health - Player.laserDamage;
                                 GamePlay.CurrentShotsHit++;
@@ -1165,7 +1164,7 @@ namespace IronCore_XBOX360
                         //Collision with Blue element
                         foreach (P1Bullet B in Player.blueArray)
                         {
-                            if (B.alive == true && GamePlay.CheckCollision(E, B))
+                            if (E.alive == true && B.alive == true && GamePlay.CheckCollision(E, B))
                             {
                                 E.Health = E.Health - Player.blueDamage;
                                 GamePlay.CurrentShotsHit++;
@@ -1189,7 +1188,7 @@ namespace IronCore_XBOX360
                         //Collision with Red Element
                         foreach (P1Bullet B in Player.redArray)
                         {
-                            if (B.alive == true && GamePlay.CheckCollision(E, B))
+                            if (E.alive == true && B.alive == true && GamePlay.CheckCollision(E, B))
                             {
                                 E.Health = E.Health - Player.redDamage;
                                 GamePlay.CurrentShotsHit++;
@@ -1215,7 +1214,7 @@ namespace IronCore_XBOX360
                             // A green shot does no direct damage. It starts the player bomb at the
                             // ship's position, and the playerBomb check below then destroys
                             // everything within 200 units for 1000 ms.
-                            if (B.alive == true && GamePlay.CheckCollision(E, B))
+                            if (E.alive == true && B.alive == true && GamePlay.CheckCollision(E, B))
                             {
                                 ExplodeSound();
                                 GamePlay.CurrentShotsHit++;
@@ -1248,7 +1247,7 @@ namespace IronCore_XBOX360
                             }
                         }
                         //Collision with Player Ship
-                        if (GamePlay.CheckCollision(Player, E))
+                        if (E.alive == true && GamePlay.CheckCollision(Player, E))
                         {
                             if (GamePlay.ShieldAlive == true)
                             {
@@ -1269,7 +1268,7 @@ namespace IronCore_XBOX360
                         //Collision with Boss Explosion
                         if (Bomb == true)
                         {
-                            if (BombDistance1(E.position) < 200)
+                            if (E.alive == true && BombDistance1(E.position) < 200)
                             {
                                 ExplodeSound();
                                 SpawnPowerUp(E.position);
@@ -1285,7 +1284,7 @@ namespace IronCore_XBOX360
                         //Collision with Player Bomb
                         if (playerBomb == true)
                         {
-                            if (BombDistance2(E.position) < 200)
+                            if (E.alive == true && BombDistance2(E.position) < 200)
                             {
                                 ExplodeSound();
                                 SpawnPowerUp(E.position);
@@ -1300,12 +1299,12 @@ namespace IronCore_XBOX360
                         }
                     }
                     //Fire control Lasers
-                    if ((GamePlay.Random.Next(10) <= 1) && E.IsOutOfBounds(Game1.SCREEN_RECT) == false)
+                    if ((GamePlay.Random.Next(10) <= 1) && E.alive == true && E.IsOutOfBounds(Game1.SCREEN_RECT) == false)
                     {
                         E1Fire(E);
                     }
                 }
-                else if (E.alive == false)
+                else if (E.alive == false && !freeE1.Contains(E))
                 {
                     freeE1.Enqueue(E);
                 }
@@ -1360,7 +1359,7 @@ namespace IronCore_XBOX360
             }
         }
         /// <summary>
-        /// Live bullets move, and dead ones go back to the free queue every frame they stay dead.
+        /// Live bullets move, and dead ones go back to the free queue once, unless already there.
         /// </summary>
         private void E1UpdateBullets(Game Game, GameTime gameTime)
         {
@@ -1370,7 +1369,7 @@ namespace IronCore_XBOX360
                 {
                     B.Update(Game, gameTime);
                 }
-                else if (B.alive == false)
+                else if (B.alive == false && !freeE1Bullets.Contains(B))
                 {
                     freeE1Bullets.Enqueue(B);
                 }
@@ -1410,7 +1409,7 @@ namespace IronCore_XBOX360
                         //Collision with Player Laser
                         foreach (P1Bullet B in Player.laserArray)
                         {
-                            if (B.alive == true && GamePlay.CheckCollision(E, B))
+                            if (E.alive == true && B.alive == true && GamePlay.CheckCollision(E, B))
                             {
                                 E.Health = E.Health - Player.laserDamage;
                                 GamePlay.CurrentShotsHit++;
@@ -1435,7 +1434,7 @@ namespace IronCore_XBOX360
                         //Collision with Blue element
                         foreach (P1Bullet B in Player.blueArray)
                         {
-                            if (B.alive == true && GamePlay.CheckCollision(E, B))
+                            if (E.alive == true && B.alive == true && GamePlay.CheckCollision(E, B))
                             {
                                 E.Health = E.Health - Player.blueDamage;
                                 GamePlay.CurrentShotsHit++;
@@ -1458,7 +1457,7 @@ namespace IronCore_XBOX360
                         //Collision with Red Element
                         foreach (P1Bullet B in Player.redArray)
                         {
-                            if (B.alive == true && GamePlay.CheckCollision(E, B))
+                            if (E.alive == true && B.alive == true && GamePlay.CheckCollision(E, B))
                             {
                                 E.Health = E.Health - Player.redDamage;
                                 GamePlay.CurrentShotsHit++;
@@ -1481,7 +1480,7 @@ namespace IronCore_XBOX360
                         //Collision with Green Element(Bomb)
                         foreach (P1Bullet B in Player.greenArray)
                         {
-                            if (B.alive == true && GamePlay.CheckCollision(E, B))
+                            if (E.alive == true && B.alive == true && GamePlay.CheckCollision(E, B))
                             {
                                 ExplodeSound();
                                 GamePlay.CurrentShotsHit++;
@@ -1511,7 +1510,7 @@ namespace IronCore_XBOX360
                             }
                         }
                         //Collision with Player Ship
-                        if (GamePlay.CheckCollision(Player, E))
+                        if (E.alive == true && GamePlay.CheckCollision(Player, E))
                         {
                             if (GamePlay.ShieldAlive == true)
                             {
@@ -1532,7 +1531,7 @@ namespace IronCore_XBOX360
                         //Collision with Boss Explosion
                         if (Bomb == true)
                         {
-                            if (BombDistance1(E.position) < 200)
+                            if (E.alive == true && BombDistance1(E.position) < 200)
                             {
                                 ExplodeSound();
                                 SpawnPowerUp(E.position);
@@ -1548,7 +1547,7 @@ namespace IronCore_XBOX360
                         //Collision with Player Bomb
                         if (playerBomb == true)
                         {
-                            if (BombDistance2(E.position) < 200)
+                            if (E.alive == true && BombDistance2(E.position) < 200)
                             {
                                 ExplodeSound();
                                 SpawnPowerUp(E.position);
@@ -1563,13 +1562,13 @@ namespace IronCore_XBOX360
                         }
                     }
                     //Fire control Lasers
-                    if ((GamePlay.Random.Next(10) <= 1) && E.IsOutOfBounds(Game1.SCREEN_RECT) == false)
+                    if ((GamePlay.Random.Next(10) <= 1) && E.alive == true && E.IsOutOfBounds(Game1.SCREEN_RECT) == false)
                     {
                         E2Fire(E);
                     }
 
                 }
-                else if (E.alive == false)
+                else if (E.alive == false && !freeE2.Contains(E))
                 {
                     freeE2.Enqueue(E);
                 }
@@ -1620,7 +1619,7 @@ namespace IronCore_XBOX360
                 {
                     B.Update(Game, gameTime);
                 }
-                else if (B.alive == false)
+                else if (B.alive == false && !freeE2Bullets.Contains(B))
                 {
                     freeE2Bullets.Enqueue(B);
                 }
@@ -1660,7 +1659,7 @@ namespace IronCore_XBOX360
                         //Collision with Player Laser
                         foreach (P1Bullet B in Player.laserArray)
                         {
-                            if (B.alive == true && GamePlay.CheckCollision(E, B))
+                            if (E.alive == true && B.alive == true && GamePlay.CheckCollision(E, B))
                             {
                                 E.Health = E.Health - Player.laserDamage;
                                 GamePlay.CurrentShotsHit++;
@@ -1684,7 +1683,7 @@ namespace IronCore_XBOX360
                         //Collision with Blue element
                         foreach (P1Bullet B in Player.blueArray)
                         {
-                            if (B.alive == true && GamePlay.CheckCollision(E, B))
+                            if (E.alive == true && B.alive == true && GamePlay.CheckCollision(E, B))
                             {
                                 E.Health = E.Health - Player.blueDamage;
                                 GamePlay.CurrentShotsHit++;
@@ -1707,7 +1706,7 @@ namespace IronCore_XBOX360
                         //Collision with Red Element
                         foreach (P1Bullet B in Player.redArray)
                         {
-                            if (B.alive == true && GamePlay.CheckCollision(E, B))
+                            if (E.alive == true && B.alive == true && GamePlay.CheckCollision(E, B))
                             {
                                 E.Health = E.Health - Player.redDamage;
                                 GamePlay.CurrentShotsHit++;
@@ -1730,7 +1729,7 @@ namespace IronCore_XBOX360
                         //Collision with Green Element(Bomb)
                         foreach (P1Bullet B in Player.greenArray)
                         {
-                            if (B.alive == true && GamePlay.CheckCollision(E, B))
+                            if (E.alive == true && B.alive == true && GamePlay.CheckCollision(E, B))
                             {
                                 ExplodeSound();
                                 GamePlay.CurrentShotsHit++;
@@ -1761,7 +1760,7 @@ namespace IronCore_XBOX360
                             }
                         }
                         //Collision with Player Ship
-                        if (GamePlay.CheckCollision(Player, E))
+                        if (E.alive == true && GamePlay.CheckCollision(Player, E))
                         {
                             if (GamePlay.ShieldAlive == true)
                             {
@@ -1782,7 +1781,7 @@ namespace IronCore_XBOX360
                         //Collision with Boss Explosion
                         if (Bomb == true)
                         {
-                            if (BombDistance1(E.position) < 200)
+                            if (E.alive == true && BombDistance1(E.position) < 200)
                             {
                                 ExplodeSound();
                                 SpawnPowerUp(E.position);
@@ -1798,7 +1797,7 @@ namespace IronCore_XBOX360
                         //Collision with Player Bomb
                         if (playerBomb == true)
                         {
-                            if (BombDistance2(E.position) < 200)
+                            if (E.alive == true && BombDistance2(E.position) < 200)
                             {
                                 ExplodeSound();
                                 SpawnPowerUp(E.position);
@@ -1813,13 +1812,13 @@ namespace IronCore_XBOX360
                         }
                     }
                     //Fire control Lasers
-                    if ((GamePlay.Random.Next(10) <= 1) && E.IsOutOfBounds(Game1.SCREEN_RECT) == false)
+                    if ((GamePlay.Random.Next(10) <= 1) && E.alive == true && E.IsOutOfBounds(Game1.SCREEN_RECT) == false)
                     {
                         E3Fire(E);
                     }
 
                 }
-                else if (E.alive == false)
+                else if (E.alive == false && !freeE3.Contains(E))
                 {
                     freeE3.Enqueue(E);
                 }
@@ -1868,7 +1867,7 @@ namespace IronCore_XBOX360
                 {
                     B.Update(Game, gameTime);
                 }
-                else if (B.alive == false)
+                else if (B.alive == false && !freeE3Bullets.Contains(B))
                 {
                     freeE3Bullets.Enqueue(B);
                 }
@@ -1908,7 +1907,7 @@ namespace IronCore_XBOX360
                         //Collision with Player Laser
                         foreach (P1Bullet B in Player.laserArray)
                         {
-                            if (B.alive == true && GamePlay.CheckCollision(E, B))
+                            if (E.alive == true && B.alive == true && GamePlay.CheckCollision(E, B))
                             {
                                 E.Health = E.Health - Player.laserDamage;
                                 GamePlay.CurrentShotsHit++;
@@ -1932,7 +1931,7 @@ namespace IronCore_XBOX360
                         //Collision with Blue element
                         foreach (P1Bullet B in Player.blueArray)
                         {
-                            if (B.alive == true && GamePlay.CheckCollision(E, B))
+                            if (E.alive == true && B.alive == true && GamePlay.CheckCollision(E, B))
                             {
                                 E.Health = E.Health - Player.blueDamage;
                                 GamePlay.CurrentShotsHit++;
@@ -1955,7 +1954,7 @@ namespace IronCore_XBOX360
                         //Collision with Red Element
                         foreach (P1Bullet B in Player.redArray)
                         {
-                            if (B.alive == true && GamePlay.CheckCollision(E, B))
+                            if (E.alive == true && B.alive == true && GamePlay.CheckCollision(E, B))
                             {
                                 E.Health = E.Health - Player.redDamage;
                                 GamePlay.CurrentShotsHit++;
@@ -1978,7 +1977,7 @@ namespace IronCore_XBOX360
                         //Collision with Green Element(Bomb)
                         foreach (P1Bullet B in Player.greenArray)
                         {
-                            if (B.alive == true && GamePlay.CheckCollision(E, B))
+                            if (E.alive == true && B.alive == true && GamePlay.CheckCollision(E, B))
                             {
                                 ExplodeSound();
                                 GamePlay.CurrentShotsHit++;
@@ -2009,7 +2008,7 @@ namespace IronCore_XBOX360
                             }
                         }
                         //Collision with Player Ship
-                        if (GamePlay.CheckCollision(Player, E))
+                        if (E.alive == true && GamePlay.CheckCollision(Player, E))
                         {
                             if (GamePlay.ShieldAlive == true)
                             {
@@ -2030,7 +2029,7 @@ namespace IronCore_XBOX360
                         //Collision with Boss Explosion
                         if (Bomb == true)
                         {
-                            if (BombDistance1(E.position) < 200)
+                            if (E.alive == true && BombDistance1(E.position) < 200)
                             {
                                 ExplodeSound();
                                 SpawnPowerUp(E.position);
@@ -2046,7 +2045,7 @@ namespace IronCore_XBOX360
                         //Collision with Player Bomb
                         if (playerBomb == true)
                         {
-                            if (BombDistance2(E.position) < 200)
+                            if (E.alive == true && BombDistance2(E.position) < 200)
                             {
                                 ExplodeSound();
                                 SpawnPowerUp(E.position);
@@ -2061,13 +2060,13 @@ namespace IronCore_XBOX360
                         }
                     }
                     //Fire control Lasers
-                    if ((GamePlay.Random.Next(10) <= 1) && E.IsOutOfBounds(Game1.SCREEN_RECT) == false)
+                    if ((GamePlay.Random.Next(10) <= 1) && E.alive == true && E.IsOutOfBounds(Game1.SCREEN_RECT) == false)
                     {
                         E4Fire(E);
                     }
 
                 }
-                else if (E.alive == false)
+                else if (E.alive == false && !freeE4.Contains(E))
                 {
                     freeE4.Enqueue(E);
                 }
@@ -2116,7 +2115,7 @@ namespace IronCore_XBOX360
                 {
                     B.Update(Game, gameTime);
                 }
-                else if (B.alive == false)
+                else if (B.alive == false && !freeE4Bullets.Contains(B))
                 {
                     freeE4Bullets.Enqueue(B);
                 }
@@ -2156,7 +2155,7 @@ namespace IronCore_XBOX360
                         //Collision with Player Laser
                         foreach (P1Bullet B in Player.laserArray)
                         {
-                            if (B.alive == true && GamePlay.CheckCollision(E, B))
+                            if (E.alive == true && B.alive == true && GamePlay.CheckCollision(E, B))
                             {
                                 E.Health = E.Health - Player.laserDamage;
                                 GamePlay.CurrentShotsHit++;
@@ -2180,7 +2179,7 @@ namespace IronCore_XBOX360
                         //Collision with Blue element
                         foreach (P1Bullet B in Player.blueArray)
                         {
-                            if (B.alive == true && GamePlay.CheckCollision(E, B))
+                            if (E.alive == true && B.alive == true && GamePlay.CheckCollision(E, B))
                             {
                                 E.Health = E.Health - Player.blueDamage;
                                 GamePlay.CurrentShotsHit++;
@@ -2203,7 +2202,7 @@ namespace IronCore_XBOX360
                         //Collision with Red Element
                         foreach (P1Bullet B in Player.redArray)
                         {
-                            if (B.alive == true && GamePlay.CheckCollision(E, B))
+                            if (E.alive == true && B.alive == true && GamePlay.CheckCollision(E, B))
                             {
                                 E.Health = E.Health - Player.redDamage;
                                 GamePlay.CurrentShotsHit++;
@@ -2226,7 +2225,7 @@ namespace IronCore_XBOX360
                         //Collision with Green Element(Bomb)
                         foreach (P1Bullet B in Player.greenArray)
                         {
-                            if (B.alive == true && GamePlay.CheckCollision(E, B))
+                            if (E.alive == true && B.alive == true && GamePlay.CheckCollision(E, B))
                             {
                                 ExplodeSound();
                                 GamePlay.CurrentShotsHit++;
@@ -2257,7 +2256,7 @@ namespace IronCore_XBOX360
                             }
                         }
                         //Collision with Player Ship
-                        if (GamePlay.CheckCollision(Player, E))
+                        if (E.alive == true && GamePlay.CheckCollision(Player, E))
                         {
                             if (GamePlay.ShieldAlive == true)
                             {
@@ -2278,7 +2277,7 @@ namespace IronCore_XBOX360
                         //Collision with Boss Explosion
                         if (Bomb == true)
                         {
-                            if (BombDistance1(E.position) < 200)
+                            if (E.alive == true && BombDistance1(E.position) < 200)
                             {
                                 ExplodeSound();
                                 SpawnPowerUp(E.position);
@@ -2294,7 +2293,7 @@ namespace IronCore_XBOX360
                         //Collision with Player Bomb
                         if (playerBomb == true)
                         {
-                            if (BombDistance2(E.position) < 200)
+                            if (E.alive == true && BombDistance2(E.position) < 200)
                             {
                                 ExplodeSound();
                                 SpawnPowerUp(E.position);
@@ -2309,13 +2308,13 @@ namespace IronCore_XBOX360
                         }
                     }
                     //Fire control Lasers
-                    if ((GamePlay.Random.Next(10) <= 1) && E.IsOutOfBounds(Game1.SCREEN_RECT) == false)
+                    if ((GamePlay.Random.Next(10) <= 1) && E.alive == true && E.IsOutOfBounds(Game1.SCREEN_RECT) == false)
                     {
                         E5Fire(E);
                     }
 
                 }
-                else if (E.alive == false)
+                else if (E.alive == false && !freeE5.Contains(E))
                 {
                     freeE5.Enqueue(E);
                 }
@@ -2364,7 +2363,7 @@ namespace IronCore_XBOX360
                 {
                     B.Update(Game, gameTime);
                 }
-                else if (B.alive == false)
+                else if (B.alive == false && !freeE5Bullets.Contains(B))
                 {
                     freeE5Bullets.Enqueue(B);
                 }
@@ -2404,7 +2403,7 @@ namespace IronCore_XBOX360
                         //Collision with Player Laser
                         foreach (P1Bullet B in Player.laserArray)
                         {
-                            if (B.alive == true && GamePlay.CheckCollision(E, B))
+                            if (E.alive == true && B.alive == true && GamePlay.CheckCollision(E, B))
                             {
                                 E.Health = E.Health - Player.laserDamage;
                                 GamePlay.CurrentShotsHit++;
@@ -2428,7 +2427,7 @@ namespace IronCore_XBOX360
                         //Collision with Blue element
                         foreach (P1Bullet B in Player.blueArray)
                         {
-                            if (B.alive == true && GamePlay.CheckCollision(E, B))
+                            if (E.alive == true && B.alive == true && GamePlay.CheckCollision(E, B))
                             {
                                 E.Health = E.Health - Player.blueDamage;
                                 GamePlay.CurrentShotsHit++;
@@ -2451,7 +2450,7 @@ namespace IronCore_XBOX360
                         //Collision with Red Element
                         foreach (P1Bullet B in Player.redArray)
                         {
-                            if (B.alive == true && GamePlay.CheckCollision(E, B))
+                            if (E.alive == true && B.alive == true && GamePlay.CheckCollision(E, B))
                             {
                                 E.Health = E.Health - Player.redDamage;
                                 GamePlay.CurrentShotsHit++;
@@ -2474,7 +2473,7 @@ namespace IronCore_XBOX360
                         //Collision with Green Element(Bomb)
                         foreach (P1Bullet B in Player.greenArray)
                         {
-                            if (B.alive == true && GamePlay.CheckCollision(E, B))
+                            if (E.alive == true && B.alive == true && GamePlay.CheckCollision(E, B))
                             {
                                 ExplodeSound();
                                 GamePlay.CurrentShotsHit++;
@@ -2505,7 +2504,7 @@ namespace IronCore_XBOX360
                             }
                         }
                         //Collision with Player Ship
-                        if (GamePlay.CheckCollision(Player, E))
+                        if (E.alive == true && GamePlay.CheckCollision(Player, E))
                         {
                             if (GamePlay.ShieldAlive == true)
                             {
@@ -2526,7 +2525,7 @@ namespace IronCore_XBOX360
                         //Collision with Boss Explosion
                         if (Bomb == true)
                         {
-                            if (BombDistance1(E.position) < 200)
+                            if (E.alive == true && BombDistance1(E.position) < 200)
                             {
                                 SpawnPowerUp(E.position);
                                 GamePlay.AddScore(E.Score * scoreMultiplier);
@@ -2542,7 +2541,7 @@ namespace IronCore_XBOX360
                         //Collision with Player Bomb
                         if (playerBomb == true)
                         {
-                            if (BombDistance2(E.position) < 200)
+                            if (E.alive == true && BombDistance2(E.position) < 200)
                             {
                                 SpawnPowerUp(E.position);
                                 GamePlay.AddScore(E.Score * scoreMultiplier);
@@ -2557,13 +2556,13 @@ namespace IronCore_XBOX360
                         }
                     }
                     //Fire control Lasers
-                    if ((GamePlay.Random.Next(10) <= 1) && E.IsOutOfBounds(Game1.SCREEN_RECT) == false)
+                    if ((GamePlay.Random.Next(10) <= 1) && E.alive == true && E.IsOutOfBounds(Game1.SCREEN_RECT) == false)
                     {
                         E6Fire(E);
                     }
 
                 }
-                else if (E.alive == false)
+                else if (E.alive == false && !freeE6.Contains(E))
                 {
                     freeE6.Enqueue(E);
                 }
@@ -2612,7 +2611,7 @@ namespace IronCore_XBOX360
                 {
                     B.Update(Game, gameTime);
                 }
-                else if (B.alive == false)
+                else if (B.alive == false && !freeE6Bullets.Contains(B))
                 {
                     freeE6Bullets.Enqueue(B);
                 }
@@ -2653,7 +2652,7 @@ namespace IronCore_XBOX360
                         //Collision with Player Laser
                         foreach (P1Bullet B in Player.laserArray)
                         {
-                            if (B.alive == true && GamePlay.CheckCollision(E, B))
+                            if (E.alive == true && B.alive == true && GamePlay.CheckCollision(E, B))
                             {
                                 E.Health = E.Health - Player.laserDamage;
                                 GamePlay.CurrentShotsHit++;
@@ -2678,7 +2677,7 @@ namespace IronCore_XBOX360
                         //Collision with Blue element
                         foreach (P1Bullet B in Player.blueArray)
                         {
-                            if (B.alive == true && GamePlay.CheckCollision(E, B))
+                            if (E.alive == true && B.alive == true && GamePlay.CheckCollision(E, B))
                             {
                                 E.Health = E.Health - Player.blueDamage;
                                 GamePlay.CurrentShotsHit++;
@@ -2701,7 +2700,7 @@ namespace IronCore_XBOX360
                         //Collision with Red Element
                         foreach (P1Bullet B in Player.redArray)
                         {
-                            if (B.alive == true && GamePlay.CheckCollision(E, B))
+                            if (E.alive == true && B.alive == true && GamePlay.CheckCollision(E, B))
                             {
                                 E.Health = E.Health - Player.redDamage;
                                 GamePlay.CurrentShotsHit++;
@@ -2724,7 +2723,7 @@ namespace IronCore_XBOX360
                         //Collision with Green Element(Bomb)
                         foreach (P1Bullet B in Player.greenArray)
                         {
-                            if (B.alive == true && GamePlay.CheckCollision(E, B))
+                            if (E.alive == true && B.alive == true && GamePlay.CheckCollision(E, B))
                             {
                                 ExplodeSound();
                                 GamePlay.CurrentShotsHit++;
@@ -2755,7 +2754,7 @@ namespace IronCore_XBOX360
                             }
                         }
                         //Collision with Player Ship
-                        if (GamePlay.CheckCollision(Player, E))
+                        if (E.alive == true && GamePlay.CheckCollision(Player, E))
                         {
                             if (GamePlay.ShieldAlive == true)
                             {
@@ -2776,7 +2775,7 @@ namespace IronCore_XBOX360
                         //Collision with Boss Explosion
                         if (Bomb == true)
                         {
-                            if (BombDistance1(E.position) < 200)
+                            if (E.alive == true && BombDistance1(E.position) < 200)
                             {
                                 SpawnPowerUp(E.position);
                                 GamePlay.AddScore(E.Score * scoreMultiplier);
@@ -2792,7 +2791,7 @@ namespace IronCore_XBOX360
                         //Collision with Player Bomb
                         if (playerBomb == true)
                         {
-                            if (BombDistance2(E.position) < 200)
+                            if (E.alive == true && BombDistance2(E.position) < 200)
                             {
                                 SpawnPowerUp(E.position);
                                 GamePlay.AddScore(E.Score * scoreMultiplier);
@@ -2807,13 +2806,13 @@ namespace IronCore_XBOX360
                         }
                     }
                     //Fire control Lasers
-                    if ((GamePlay.Random.Next(10) <= 1) && E.IsOutOfBounds(Game1.SCREEN_RECT) == false)
+                    if ((GamePlay.Random.Next(10) <= 1) && E.alive == true && E.IsOutOfBounds(Game1.SCREEN_RECT) == false)
                     {
                         E7Fire(E);
                     }
 
                 }
-                else if (E.alive == false)
+                else if (E.alive == false && !freeE7.Contains(E))
                 {
                     freeE7.Enqueue(E);
                 }
@@ -2862,7 +2861,7 @@ namespace IronCore_XBOX360
                 {
                     B.Update(Game, gameTime);
                 }
-                else if (B.alive == false)
+                else if (B.alive == false && !freeE7Bullets.Contains(B))
                 {
                     freeE7Bullets.Enqueue(B);
                 }
@@ -2901,9 +2900,8 @@ namespace IronCore_XBOX360
             //Collision with Player Laser
             foreach (P1Bullet B in Player.laserArray)
             {
-                // The shot loops still run after death on this frame, so a shot can hit a boss
-                // that has just died and give the kill rewards again.
-                if (B.alive == true && GamePlay.CheckCollision(boss1, B))
+                // A boss that has died this frame is passed by, so its kill rewards come once.
+                if (boss1.alive == true && B.alive == true && GamePlay.CheckCollision(boss1, B))
                 {
                     boss1.Health = boss1.Health - Player.laserDamage;
                     GamePlay.CurrentShotsHit++;
@@ -2926,7 +2924,7 @@ namespace IronCore_XBOX360
             //Collision with Blue element
             foreach (P1Bullet B in Player.blueArray)
             {
-                if (B.alive == true && GamePlay.CheckCollision(boss1, B))
+                if (boss1.alive == true && B.alive == true && GamePlay.CheckCollision(boss1, B))
                 {
                     boss1.Health = boss1.Health - Player.blueDamage;
                     GamePlay.CurrentShotsHit++;
@@ -2950,7 +2948,7 @@ namespace IronCore_XBOX360
             //Collision with Red Element
             foreach (P1Bullet B in Player.redArray)
             {
-                if (B.alive == true && GamePlay.CheckCollision(boss1, B))
+                if (boss1.alive == true && B.alive == true && GamePlay.CheckCollision(boss1, B))
                 {
                     boss1.Health = boss1.Health - Player.redDamage;
                     GamePlay.CurrentShotsHit++;
@@ -2975,7 +2973,7 @@ namespace IronCore_XBOX360
             //Collision with Green Element(Bomb)
             foreach (P1Bullet B in Player.greenArray)
             {
-                if (B.alive == true && GamePlay.CheckCollision(boss1, B))
+                if (boss1.alive == true && B.alive == true && GamePlay.CheckCollision(boss1, B))
                 {
                     GamePlay.CurrentShotsHit++;
                     particleSys.LgExplosion.AddParticles(B.position);
@@ -3011,7 +3009,7 @@ namespace IronCore_XBOX360
             }
 
             //Collision with Player Ship
-            if (GamePlay.CheckCollision(Player, boss1))
+            if (boss1.alive == true && GamePlay.CheckCollision(Player, boss1))
             {
                 if (GamePlay.ShieldAlive == true)
                 {
@@ -3059,7 +3057,7 @@ namespace IronCore_XBOX360
             //Collision with Player Laser
             foreach (P1Bullet B in Player.laserArray)
             {
-                if (B.alive == true && GamePlay.CheckCollision(boss2, B))
+                if (boss2.alive == true && B.alive == true && GamePlay.CheckCollision(boss2, B))
                 {
                     boss2.Health = boss2.Health - Player.laserDamage;
                     GamePlay.CurrentShotsHit++;
@@ -3082,7 +3080,7 @@ namespace IronCore_XBOX360
             //Collision with Blue element
             foreach (P1Bullet B in Player.blueArray)
             {
-                if (B.alive == true && GamePlay.CheckCollision(boss2, B))
+                if (boss2.alive == true && B.alive == true && GamePlay.CheckCollision(boss2, B))
                 {
                     boss2.Health = boss2.Health - Player.blueDamage;
                     GamePlay.CurrentShotsHit++;
@@ -3105,7 +3103,7 @@ namespace IronCore_XBOX360
             //Collision with Red Element
             foreach (P1Bullet B in Player.redArray)
             {
-                if (B.alive == true && GamePlay.CheckCollision(boss2, B))
+                if (boss2.alive == true && B.alive == true && GamePlay.CheckCollision(boss2, B))
                 {
                     boss2.Health = boss2.Health - Player.redDamage;
                     GamePlay.CurrentShotsHit++;
@@ -3128,7 +3126,7 @@ namespace IronCore_XBOX360
             //Collision with Green Element(Bomb)
             foreach (P1Bullet B in Player.greenArray)
             {
-                if (B.alive == true && GamePlay.CheckCollision(boss2, B))
+                if (boss2.alive == true && B.alive == true && GamePlay.CheckCollision(boss2, B))
                 {
                     GamePlay.CurrentShotsHit++;
                     particleSys.LgExplosion.AddParticles(B.position);
@@ -3162,7 +3160,7 @@ namespace IronCore_XBOX360
             }
 
             //Collision with Player Ship
-            if (GamePlay.CheckCollision(Player, boss2))
+            if (boss2.alive == true && GamePlay.CheckCollision(Player, boss2))
             {
                 if (GamePlay.ShieldAlive == true)
                 {
@@ -3210,7 +3208,7 @@ namespace IronCore_XBOX360
             //Collision with Player Laser
             foreach (P1Bullet B in Player.laserArray)
             {
-                if (B.alive == true && GamePlay.CheckCollision(boss3, B))
+                if (boss3.alive == true && B.alive == true && GamePlay.CheckCollision(boss3, B))
                 {
                     boss3.Health = boss3.Health - Player.laserDamage;
                     GamePlay.CurrentShotsHit++;
@@ -3234,7 +3232,7 @@ namespace IronCore_XBOX360
             //Collision with Blue element
             foreach (P1Bullet B in Player.blueArray)
             {
-                if (B.alive == true && GamePlay.CheckCollision(boss3, B))
+                if (boss3.alive == true && B.alive == true && GamePlay.CheckCollision(boss3, B))
                 {
                     boss3.Health = boss3.Health - Player.blueDamage;
                     GamePlay.CurrentShotsHit++;
@@ -3258,7 +3256,7 @@ namespace IronCore_XBOX360
             //Collision with Red Element
             foreach (P1Bullet B in Player.redArray)
             {
-                if (B.alive == true && GamePlay.CheckCollision(boss3, B))
+                if (boss3.alive == true && B.alive == true && GamePlay.CheckCollision(boss3, B))
                 {
                     boss3.Health = boss3.Health - Player.redDamage;
                     GamePlay.CurrentShotsHit++;
@@ -3283,7 +3281,7 @@ namespace IronCore_XBOX360
             //Collision with Green Element(Bomb)
             foreach (P1Bullet B in Player.greenArray)
             {
-                if (B.alive == true && GamePlay.CheckCollision(boss3, B))
+                if (boss3.alive == true && B.alive == true && GamePlay.CheckCollision(boss3, B))
                 {
                     GamePlay.CurrentShotsHit++;
                     particleSys.LgExplosion.AddParticles(B.position);
@@ -3317,7 +3315,7 @@ namespace IronCore_XBOX360
             }
 
             //Collision with Player Ship
-            if (GamePlay.CheckCollision(Player, boss3))
+            if (boss3.alive == true && GamePlay.CheckCollision(Player, boss3))
             {
                 if (GamePlay.ShieldAlive == true)
                 {
@@ -3365,7 +3363,7 @@ namespace IronCore_XBOX360
             //Collision with Player Laser
             foreach (P1Bullet B in Player.laserArray)
             {
-                if (B.alive == true && GamePlay.CheckCollision(boss4, B))
+                if (boss4.alive == true && B.alive == true && GamePlay.CheckCollision(boss4, B))
                 {
                     boss4.Health = boss4.Health - Player.laserDamage;
                     GamePlay.CurrentShotsHit++;
@@ -3389,7 +3387,7 @@ namespace IronCore_XBOX360
             //Collision with Blue element
             foreach (P1Bullet B in Player.blueArray)
             {
-                if (B.alive == true && GamePlay.CheckCollision(boss4, B))
+                if (boss4.alive == true && B.alive == true && GamePlay.CheckCollision(boss4, B))
                 {
                     boss4.Health = boss4.Health - Player.blueDamage;
                     GamePlay.CurrentShotsHit++;
@@ -3413,7 +3411,7 @@ namespace IronCore_XBOX360
             //Collision with Red Element
             foreach (P1Bullet B in Player.redArray)
             {
-                if (B.alive == true && GamePlay.CheckCollision(boss4, B))
+                if (boss4.alive == true && B.alive == true && GamePlay.CheckCollision(boss4, B))
                 {
                     boss4.Health = boss4.Health - Player.redDamage;
                     GamePlay.CurrentShotsHit++;
@@ -3438,7 +3436,7 @@ namespace IronCore_XBOX360
             //Collision with Green Element(Bomb)
             foreach (P1Bullet B in Player.greenArray)
             {
-                if (B.alive == true && GamePlay.CheckCollision(boss4, B))
+                if (boss4.alive == true && B.alive == true && GamePlay.CheckCollision(boss4, B))
                 {
                     GamePlay.CurrentShotsHit++;
                     particleSys.LgExplosion.AddParticles(B.position);
@@ -3472,7 +3470,7 @@ namespace IronCore_XBOX360
             }
 
             //Collision with Player Ship
-            if (GamePlay.CheckCollision(Player, boss4))
+            if (boss4.alive == true && GamePlay.CheckCollision(Player, boss4))
             {
                 if (GamePlay.ShieldAlive == true)
                 {
@@ -3519,7 +3517,7 @@ namespace IronCore_XBOX360
             //Collision with Player Laser
             foreach (P1Bullet B in Player.laserArray)
             {
-                if (B.alive == true && GamePlay.CheckCollision(boss5, B))
+                if (boss5.alive == true && B.alive == true && GamePlay.CheckCollision(boss5, B))
                 {
                     boss5.Health = boss5.Health - Player.laserDamage;
                     GamePlay.CurrentShotsHit++;
@@ -3543,7 +3541,7 @@ namespace IronCore_XBOX360
             //Collision with Blue element
             foreach (P1Bullet B in Player.blueArray)
             {
-                if (B.alive == true && GamePlay.CheckCollision(boss5, B))
+                if (boss5.alive == true && B.alive == true && GamePlay.CheckCollision(boss5, B))
                 {
                     boss5.Health = boss5.Health - Player.blueDamage;
                     GamePlay.CurrentShotsHit++;
@@ -3567,7 +3565,7 @@ namespace IronCore_XBOX360
             //Collision with Red Element
             foreach (P1Bullet B in Player.redArray)
             {
-                if (B.alive == true && GamePlay.CheckCollision(boss5, B))
+                if (boss5.alive == true && B.alive == true && GamePlay.CheckCollision(boss5, B))
                 {
                     boss5.Health = boss5.Health - Player.redDamage;
                     GamePlay.CurrentShotsHit++;
@@ -3592,7 +3590,7 @@ namespace IronCore_XBOX360
             //Collision with Green Element(Bomb)
             foreach (P1Bullet B in Player.greenArray)
             {
-                if (B.alive == true && GamePlay.CheckCollision(boss5, B))
+                if (boss5.alive == true && B.alive == true && GamePlay.CheckCollision(boss5, B))
                 {
                     GamePlay.CurrentShotsHit++;
                     particleSys.LgExplosion.AddParticles(B.position);
@@ -3626,7 +3624,7 @@ namespace IronCore_XBOX360
             }
 
             //Collision with Player Ship
-            if (GamePlay.CheckCollision(Player, boss5))
+            if (boss5.alive == true && GamePlay.CheckCollision(Player, boss5))
             {
                 if (GamePlay.ShieldAlive == true)
                 {
