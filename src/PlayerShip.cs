@@ -152,9 +152,10 @@ namespace IronCore_XBOX360
             if (GamePlay.ShieldAlive)
             {
                 // The refraction pass gets its own batch because Apply sets shader state that a
-                // default Begin would undo. Texture slot 1 holds the displacement map and slot 0
-                // is left to the sprite.
-                spriteBatch.Begin(SpriteSortMode.BackToFront, BlendState.AlphaBlend);
+                // default Begin would undo. Immediate mode draws with the pass applied after
+                // Begin; a sorted batch would set its own shader at End. Texture slot 1 holds the
+                // displacement map and slot 0 is left to the sprite.
+                spriteBatch.Begin(SpriteSortMode.Immediate, BlendState.AlphaBlend);
                 Game.GraphicsDevice.Textures[1] = waterfallTexture;
                 refractionEffect.Parameters["DisplacementScroll"].SetValue(GamePlay.MoveInCircle(gameTime, 1f));
                 refractionEffect.CurrentTechnique.Passes[0].Apply();
