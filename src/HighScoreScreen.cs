@@ -281,7 +281,7 @@ namespace IronCore_XBOX360
                 }
                 else if (GamePlay.CurrentRank == 12)
                 {
-                    data.Rank[index] = "Star General";
+                    data.Rank[index] = "Star General 1st Class";
                 }
                 else
                 {
