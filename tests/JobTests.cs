@@ -106,6 +106,30 @@ namespace IronCore_XBOX360.Tests
             Assert.True(GamePlay.CurrentExp > 0);
             Assert.True(GamePlay.CurrentShotsFired > 0);
             Assert.True(GamePlay.CurrentShotsHit > 0);
+
+            // Two lasers on one ship in the same frame: the first kills it, the second passes it by.
+            fixture.Control.QueueAll();
+            EnemyShip[] ships = GameFixture.Get<EnemyShip[]>(fixture.Control, "E2Array");
+            EnemyShip ship = ships[0];
+            ship.alive = true;
+            ship.Health = 1;
+            ship.position = new Vector2(640, 300);
+            ship.speed = Vector2.Zero;
+            foreach (P1Bullet laser in player.laserArray.Take(2))
+            {
+                laser.alive = true;
+                laser.position = ship.position;
+                laser.speed = Vector2.Zero;
+            }
+            int kills = GamePlay.CurrentKillCount;
+            game.Step(16);
+            Assert.False(ship.alive);
+            Assert.Equal(kills + 1, GamePlay.CurrentKillCount);
+
+            // Dead ships and bullets stand in their free queues once, however long they stay dead.
+            game.Step(16, 20);
+            Assert.True(GameFixture.Get<Queue<EnemyShip>>(fixture.Control, "freeE2").Count <= ships.Length);
+            Assert.True(GameFixture.Get<Queue<Bullet>>(fixture.Control, "freeE2Bullets").Count <= GameFixture.Get<Bullet[]>(fixture.Control, "E2Bullets").Length);
         }
 
         [Fact]

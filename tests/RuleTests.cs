@@ -171,22 +171,50 @@ namespace IronCore_XBOX360.Tests
         {
             fixture.ToPlay();
             GamePlay.CurrentExp = 500;
-            for (int i = 0; i < 40000 && !GameFixture.Get<bool>(fixture.Control, "boss1Created"); i++)
+            Boss1 boss = SpawnBoss1();
+            Assert.False(GameFixture.Get<bool>(fixture.Control, "boss2Created"));
+
+            // The entry is a steady drop of 2 a frame down to Y 200.
+            while (boss.position.Y < 200)
             {
+                Assert.Equal(new Vector2(0, 2), boss.speed);
                 GamePlay.CurrentShieldPts = 100;
                 game.Step(16);
             }
-            Assert.True(GameFixture.Get<bool>(fixture.Control, "boss1Created"));
-            Assert.False(GameFixture.Get<bool>(fixture.Control, "boss2Created"));
 
-            Boss1 boss = GameFixture.Get<Boss1>(fixture.Control, "boss1");
+            // A laser kills it while a blue shot overlaps it too: the kill is counted once.
+            PlayerShip player = GameFixture.Get<PlayerShip>(fixture.Control, "Player");
+            foreach (P1Bullet shot in new[] { player.laserArray[0], player.blueArray[0] })
+            {
+                shot.alive = true;
+                shot.position = boss.position;
+                shot.speed = Vector2.Zero;
+            }
+            boss.Health = 1;
             int kills = GamePlay.CurrentKillCount;
+            game.Step(16);
+            Assert.False(boss.alive);
+            Assert.Equal(kills + 1, GamePlay.CurrentKillCount);
+
+            boss = SpawnBoss1();
+            kills = GamePlay.CurrentKillCount;
             boss.Health = 0;
             game.Step(16);
             Assert.True(GameFixture.Get<bool>(fixture.Control, "Bomb"));
             Assert.False(boss.alive);
             Assert.False(GameFixture.Get<bool>(fixture.Control, "boss1Created"));
             Assert.Equal(kills + 1, GamePlay.CurrentKillCount);
+        }
+
+        Boss1 SpawnBoss1()
+        {
+            for (int i = 0; i < 40000 && !GameFixture.Get<bool>(fixture.Control, "boss1Created"); i++)
+            {
+                GamePlay.CurrentShieldPts = 100;
+                game.Step(16);
+            }
+            Assert.True(GameFixture.Get<bool>(fixture.Control, "boss1Created"));
+            return GameFixture.Get<Boss1>(fixture.Control, "boss1");
         }
     }
 }
