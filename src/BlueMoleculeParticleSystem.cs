@@ -41,7 +41,7 @@ namespace IronCore_XBOX360
             minRotationSpeed = -MathHelper.PiOver4;
             maxRotationSpeed = MathHelper.PiOver4;
             spriteBlendMode = BlendState.Additive;
-            DrawOrder = 200;
+            DrawOrder = AdditiveDrawOrder;
         }
 
         /// <summary>

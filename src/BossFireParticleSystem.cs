@@ -18,7 +18,7 @@ namespace IronCore_XBOX360
             textureFilename = "Particles/explosion";
             // Additive blending means overlapping flames add up in brightness.
             spriteBlendMode = BlendState.Additive;
-            DrawOrder = 200;
+            DrawOrder = AdditiveDrawOrder;
 
             // Settings related to individual particles                  
             minInitialSpeed = 20.0f;

@@ -19,7 +19,7 @@ namespace IronCore_XBOX360
             // Additive blending brightens overlapping particles, so dense clusters glow, and the
             // bloom picks them up.
             spriteBlendMode = BlendState.Additive;
-            DrawOrder = 200;
+            DrawOrder = AdditiveDrawOrder;
 
             // Settings related to individual particles                  
             minInitialSpeed = 20.0f;

@@ -31,7 +31,7 @@ namespace IronCore_XBOX360
             // additive blending is very good at creating fiery effects.
             spriteBlendMode = BlendState.Additive;
             // Draws after components with a lower DrawOrder so the burst appears on top.
-            base.DrawOrder = 200;
+            DrawOrder = AdditiveDrawOrder;
         }
         protected override void InitializeParticle(Particle p, Vector2 where)
         {
