@@ -58,7 +58,7 @@ namespace IronCore_XBOX360
             if (position.Y >= 200)
             {
                 // Move around the screen randomly
-                speed = new Vector2((float)GamePlay.Random.Next(-3, 3), (float)GamePlay.Random.Next(-3, 3));
+                speed = new Vector2(GamePlay.Random.Next(-3, 3), GamePlay.Random.Next(-3, 3));
             }
             // At an edge the boss is pushed back by 1 or 2 and its other axis jitters by one,
             // giving the zig-zag.
@@ -183,7 +183,7 @@ namespace IronCore_XBOX360
             // at 250 of 500 it is half width.
             spriteBatch.Draw(
                 this.hullBar,
-                new Rectangle(640, 60, (int)(this.hullBar.Width * ((double)Health / (double)MaxHealth)), 25),
+                new Rectangle(640, 60, (int)(this.hullBar.Width * (Health / (double)MaxHealth)), 25),
                 null,
                 Color.White,
                 0.0f,

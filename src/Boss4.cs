@@ -27,7 +27,7 @@ namespace IronCore_XBOX360
         SpriteFont font;
 
 
-        public Boss4(Microsoft.Xna.Framework.Game Game)
+        public Boss4(Game Game)
             : base(Game)
         {
             texture = Game.Content.Load<Texture2D>("BossSprites/Boss4");
@@ -52,7 +52,7 @@ namespace IronCore_XBOX360
 
         }
 
-        public void Update(Microsoft.Xna.Framework.Game Game, GameTime gameTime)
+        public void Update(Game Game, GameTime gameTime)
         {
             position += speed;
 
@@ -194,7 +194,7 @@ namespace IronCore_XBOX360
                     1);
             }
         }
-        private void UpdateBullets(Microsoft.Xna.Framework.Game Game, GameTime gameTime)
+        private void UpdateBullets(Game Game, GameTime gameTime)
         {
             foreach (BossBullet1 b in laserArray1)
             {

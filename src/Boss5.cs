@@ -163,7 +163,7 @@ namespace IronCore_XBOX360
                
             // The bar is centred at X 640 and its width scales with Health / MaxHealth. For
             // example, 500 of 1000 gives half the texture width.
-            spriteBatch.Draw(hullBar, new Rectangle(640, 60, (int)(hullBar.Width * ((double)Health / (double)MaxHealth)), 25), null, Color.White, 0, new Vector2(hullBar.Width / 2, 0), SpriteEffects.None, 0);
+            spriteBatch.Draw(hullBar, new Rectangle(640, 60, (int)(hullBar.Width * (Health / (double)MaxHealth)), 25), null, Color.White, 0, new Vector2(hullBar.Width / 2, 0), SpriteEffects.None, 0);
 
             #region HP Text
             string message;

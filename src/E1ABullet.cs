@@ -37,7 +37,7 @@ namespace IronCore_XBOX360
                 null,
                 this.color,
                 this.rotation,
-                new Vector2((float)(frameSize.X / 2), (float)(frameSize.Y / 2)),
+                new Vector2(frameSize.X / 2, frameSize.Y / 2),
                 1.0f,
                 SpriteEffects.None,
                 this.drawLayer);

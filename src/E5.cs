@@ -65,7 +65,7 @@ namespace IronCore_XBOX360
             if (Health >= 1)
             {
                 spriteBatch.Draw(enemyHPBar,
-                    new Rectangle((int)position.X + 23, (int)position.Y, 13, (int)(enemyHPBar.Height * (Health / (double)100))),
+                    new Rectangle((int)position.X + 23, (int)position.Y, 13, (int)(enemyHPBar.Height * (Health / 100.0))),
                     null,
                     Color.White,
                     0,

@@ -4284,8 +4284,7 @@ namespace IronCore_XBOX360
         Vector2 GetOrigin(Texture2D tex)
         {
             // Integer division, so an odd texture width such as 101 gives an origin X of 50.
-            Vector2 origin = new Vector2(tex.Width / 2, tex.Height / 2);
-            return origin;
+            return new Vector2(tex.Width / 2, tex.Height / 2);
         }
 
         public void ExplodeSound()

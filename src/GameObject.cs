@@ -111,7 +111,7 @@ namespace IronCore_XBOX360
         public void Draw(GameTime gameTime, SpriteBatch spriteBatch)
         {
             // Origin uses integer halves of the frame, matching CollisionRect.
-            spriteBatch.Draw(this.texture, this.position, null, this.color, this.rotation, new Vector2((float)(this.frameSize.X / 2), (float)(this.frameSize.Y / 2)), 1.0f, SpriteEffects.None, this.drawLayer);
+            spriteBatch.Draw(this.texture, this.position, null, this.color, this.rotation, new Vector2(this.frameSize.X / 2, this.frameSize.Y / 2), 1.0f, SpriteEffects.None, this.drawLayer);
         }
 
     }
@@ -138,7 +138,7 @@ namespace IronCore_XBOX360
 
         public void Draw(GameTime gameTime, SpriteBatch spriteBatch)
         {
-            spriteBatch.Draw(this.texture, this.position, null, this.color, this.rotation, new Vector2((float)(this.frameSize.X / 2), (float)(this.frameSize.Y / 2)), 1.0f, SpriteEffects.None, this.drawLayer);
+            spriteBatch.Draw(this.texture, this.position, null, this.color, this.rotation, new Vector2(this.frameSize.X / 2, this.frameSize.Y / 2), 1.0f, SpriteEffects.None, this.drawLayer);
         }
     }
 
@@ -171,7 +171,7 @@ namespace IronCore_XBOX360
 
         public void Draw(GameTime gameTime, SpriteBatch spriteBatch)
         {
-            spriteBatch.Draw(this.texture, this.position, null, this.color, this.rotation, new Vector2((float)(this.frameSize.X / 2), (float)(this.frameSize.Y / 2)), 1.0f, SpriteEffects.None, this.drawLayer);
+            spriteBatch.Draw(this.texture, this.position, null, this.color, this.rotation, new Vector2(this.frameSize.X / 2, this.frameSize.Y / 2), 1.0f, SpriteEffects.None, this.drawLayer);
         }
     }
 
@@ -195,7 +195,7 @@ namespace IronCore_XBOX360
 
         public void Draw(GameTime gameTime, SpriteBatch spriteBatch)
         {
-            spriteBatch.Draw(this.texture, this.position, null, this.color, this.rotation, new Vector2((float)(this.frameSize.X / 2), (float)(this.frameSize.Y / 2)), 1.0f, SpriteEffects.None, this.drawLayer);
+            spriteBatch.Draw(this.texture, this.position, null, this.color, this.rotation, new Vector2(this.frameSize.X / 2, this.frameSize.Y / 2), 1.0f, SpriteEffects.None, this.drawLayer);
         }
 
     }

@@ -220,7 +220,7 @@ namespace IronCore_XBOX360
             // Guards the divide: with no shots fired, accuracy shows 0% instead of NaN.
             if (GamePlay.CurrentShotsFired > 0)
             {
-                shotAcc = (float)GamePlay.CurrentShotsHit / (float)GamePlay.CurrentShotsFired;
+                shotAcc = (float)GamePlay.CurrentShotsHit / GamePlay.CurrentShotsFired;
             }
             else
             {
@@ -394,8 +394,7 @@ namespace IronCore_XBOX360
         }
         Vector2 GetOrigin(Texture2D tex)
         {
-            Vector2 origin = new Vector2(tex.Width / 2, tex.Height / 2);
-            return origin;
+            return new Vector2(tex.Width / 2, tex.Height / 2);
         }
 
     }
