@@ -6,7 +6,7 @@ using Xunit;
 
 namespace IronCore_XBOX360.Tests
 {
-    /// <summary>The rules and branches the jobs rest on.</summary>
+    /// <summary>The rules and branches that the game's features rest on.</summary>
     [Collection("Game")]
     public class RuleTests
     {

@@ -8,14 +8,14 @@ using Xunit;
 
 namespace IronCore_XBOX360.Tests
 {
-    /// <summary>One short test a job of ../shared/JOBS.md, each through the real Game1.</summary>
+    /// <summary>One short test for each thing the game offers, through the real Game1.</summary>
     [Collection("Game")]
-    public class JobTests
+    public class FeatureTests
     {
         readonly GameFixture fixture;
         readonly TestGame game;
 
-        public JobTests(GameFixture fixture)
+        public FeatureTests(GameFixture fixture)
         {
             this.fixture = fixture;
             game = fixture.Game;
